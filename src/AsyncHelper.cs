@@ -14,10 +14,10 @@ public static class AsyncHelper
         {
             return await task.WaitAsync(cts.Token);
         }
-        catch (OperationCanceledException)
+        catch (OperationCanceledException) when (cts.IsCancellationRequested)
         {
-            // Converts the token's cancellation into a TimeoutException, so callers see a timeout
-            // and not a cancellation.
+            // Converts the timeout's cancellation into a TimeoutException, so callers see a timeout;
+            // the task's own cancellation passes through.
             throw new TimeoutException($"The operation timed out after {timeout.TotalSeconds}s.");
         }
     }

@@ -29,7 +29,12 @@ public static class ParallelTaskExtensions
                                 TResult result = await taskFunc(item, ct);
                                 results.Add(result);
                             })
-              .ContinueWith(_ => results.ToList(),
+              .ContinueWith(task =>
+                            {
+                                // Rethrows the loop's first fault or its cancellation.
+                                task.GetAwaiter().GetResult();
+                                return results.ToList();
+                            },
                             cancellationToken);
     }
 }

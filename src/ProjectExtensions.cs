@@ -17,10 +17,17 @@ public static class ProjectExtensions
     public static string Name => Assembly.GetEntryAssembly()?.GetName().Name ?? "Unknown";
 
     // Real-time Uptime
-    public static TimeSpan Uptime => DateTime.Now - Process.GetCurrentProcess().StartTime;
+    public static TimeSpan Uptime
+    {
+        get
+        {
+            using Process process = Process.GetCurrentProcess();
+            return DateTime.Now - process.StartTime;
+        }
+    }
 
     // Memory usage
-    public static string MemoryUsage => $"{Process.GetCurrentProcess().WorkingSet64 / 1024 / 1024} MB";
+    public static string MemoryUsage => $"{Environment.WorkingSet / 1024 / 1024} MB";
     
     // Runtime Identification
     public static bool IsWindows => RuntimeInformation.IsOSPlatform(OSPlatform.Windows);

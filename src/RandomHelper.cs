@@ -3,9 +3,9 @@ namespace Galvaza.Shared.Generic;
 public static class RandomHelper
 {
     /// <summary>
-    /// One shared instance is reused so that rapid calls do not repeat seeds.
+    /// One shared, thread-safe instance is reused so that rapid calls do not repeat seeds.
     /// </summary>
-    private static readonly Random Random = new();
+    private static readonly Random Random = Random.Shared;
 
     /// <summary>
     /// Extension to create a range via Tuple: roll a d6

@@ -16,6 +16,7 @@ public class AppAndTaskTests
     {
         Assert.Equal(5, await Task.FromResult(5).WithTimeout(TimeSpan.FromSeconds(5)));
         await Assert.ThrowsAsync<TimeoutException>(() => new TaskCompletionSource<int>().Task.WithTimeout(TimeSpan.FromMilliseconds(50)));
+        await Assert.ThrowsAsync<TaskCanceledException>(() => Task.FromCanceled<int>(new CancellationToken(true)).WithTimeout(TimeSpan.FromSeconds(5)));
     }
 
     [Fact]
@@ -37,5 +38,6 @@ public class AppAndTaskTests
 
         Assert.Equal([10, 20, 30, 40, 50], (await items.ProcessInParallelAsync(times10, 2)).Order());
         Assert.Equal([10, 20, 30, 40, 50], (await items.ProcessInParallelAsync(times10)).Order());
+        await Assert.ThrowsAsync<InvalidOperationException>(() => items.ProcessInParallelAsync<int, int>((x, _) => x == 3 ? throw new InvalidOperationException() : ValueTask.FromResult(x)));
     }
 }
