@@ -24,8 +24,7 @@ public static class AsyncHelper
 
     public static async Task<TResult> Map<T, TResult>(this Task<T> task, Func<T, TResult> selector)
     {
-        T result = await task;
-        return selector(result);
+        return selector(await task);
     }
 
     /// <summary>

@@ -26,8 +26,7 @@ public static class ParallelTaskExtensions
                             options,
                             async (item, ct) =>
                             {
-                                TResult result = await taskFunc(item, ct);
-                                results.Add(result);
+                                results.Add(await taskFunc(item, ct));
                             })
               .ContinueWith(task =>
                             {

@@ -20,7 +20,6 @@ public static class ReflectionHelper
     {
         // Looks up public instance or static properties by exact name; an unknown name returns
         // null rather than throwing.
-        var prop = data!.GetType().GetProperty(propertyName);
-        return prop?.GetValue(data);
+        return data!.GetType().GetProperty(propertyName)?.GetValue(data);
     }
 }
